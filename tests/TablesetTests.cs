@@ -76,6 +76,10 @@ namespace CalculatedField.Tests
             Assert.Same(ts.CalculatedFieldListValues, relation.ChildTable);
             Assert.Equal(new[] { "Company", "TableID", "FieldName" }, Array.ConvertAll(relation.Columns, c => c.ParentColumn));
             Assert.All(relation.Columns, c => Assert.Equal(c.ParentColumn, c.ChildColumn));
+
+            var fromChild = ts.CalculatedFieldListValues.CalculatedFieldToCalculatedFieldListValuesRelation;
+            Assert.Same(ts.CalculatedField, fromChild.ParentTable);
+            Assert.Same(ts.CalculatedFieldListValues, fromChild.ChildTable);
         }
 
         private static TRow RoundTrip<TRow>(TRow row, TRow into) where TRow : Ice.IceRow

@@ -83,7 +83,7 @@ namespace Erp.Tablesets
             get
             {
                 return new Ice.Tableset.TableRelation(
-                    this,
+                    Tableset.GetTable("CalculatedField"),
                     Tableset.GetTable("CalculatedFieldListValues"),
                     new Ice.Tableset.ColumnRelation[]
                     {
