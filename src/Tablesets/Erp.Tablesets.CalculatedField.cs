@@ -472,22 +472,22 @@ public CalculatedFieldListValuesRow() :
         }
         public override void Deserialize(Stream stream)
         {
-            this.SpecifiedProperties = (byte[])Ice.Utility.Serializer.DeserializeBytes(stream);
+            this.SpecifiedProperties = Ice.Utility.Serializer.DeserializeBytes(stream);
             try
             {
                 this._trackChanges = false;
-                this.AttrClassID = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.AttributeID = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.Code = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.Company = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.DBFieldName = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.DBSchemaName = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.DBTableName = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.Description = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.FieldName = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.TableID = (string)Ice.Utility.Serializer.DeserializeString(stream);
-                 this.SysRowID = (Guid)Ice.Utility.Serializer.DeserializeGuid(stream);
-                 this.RowMod = (string)Ice.Utility.Serializer.DeserializeString(stream);
+                this.AttrClassID = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.AttributeID = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.Code = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.Company = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.DBFieldName = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.DBSchemaName = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.DBTableName = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.Description = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.FieldName = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.TableID = Ice.Utility.Serializer.DeserializeString(stream);
+                 this.SysRowID = Ice.Utility.Serializer.DeserializeGuid(stream);
+                 this.RowMod = Ice.Utility.Serializer.DeserializeString(stream);
            }
             finally
             {
