@@ -56,7 +56,7 @@ namespace Erp.Proxy.BO
                     this.HandleContractBeforeCall().GetByRelatedTo(relatedToSchemaName, relatedToTableName, relatedToSysRowID, ref wcfTarget);
                     if (this.HandleContractAfterCall(true))
                     {
-                        if ((object)wcfTarget != null) Ice.DatasetAdapter.Copy(wcfTarget, ds);
+                        if (wcfTarget != null) Ice.DatasetAdapter.Copy(wcfTarget, ds);
                         
                         // Setup return values for tracing and return.
                         if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) this.AddTraceReturnValue("ds", "Erp.Tablesets.CalculatedFieldTableset", "out", ds.Copy());                    
@@ -99,7 +99,7 @@ namespace Erp.Proxy.BO
                     this.HandleContractBeforeCall().GetNewCalculatedField(relatedToSchemaName, relatedToTableName, relatedToSysRowID, ref wcfTarget);
                     if (this.HandleContractAfterCall(true))
                     {
-                        if ((object)wcfTarget != null) Ice.DatasetAdapter.Copy(wcfTarget, ds);
+                        if (wcfTarget != null) Ice.DatasetAdapter.Copy(wcfTarget, ds);
                         
                         // Setup return values for tracing and return.
                         if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) this.AddTraceReturnValue("ds", "Erp.Tablesets.CalculatedFieldTableset", "out", ds.Copy());                    
@@ -139,7 +139,7 @@ namespace Erp.Proxy.BO
                     this.HandleContractBeforeCall().UpdateCalculatedField(ref wcfTarget);
                     if (this.HandleContractAfterCall(true))
                     {
-                        if ((object)wcfTarget != null) Ice.DatasetAdapter.Copy(wcfTarget, ds);
+                        if (wcfTarget != null) Ice.DatasetAdapter.Copy(wcfTarget, ds);
                         
                         // Setup return values for tracing and return.
                         if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) this.AddTraceReturnValue("ds", "Erp.Tablesets.CalculatedFieldTableset", "out", ds.Copy());                    
@@ -180,7 +180,7 @@ namespace Erp.Proxy.BO
                     this.HandleContractBeforeCall().CheckFormulaSyntax(fieldName, ref wcfTarget);
                     if (this.HandleContractAfterCall(true))
                     {
-                        if ((object)wcfTarget != null) Ice.DatasetAdapter.Copy(wcfTarget, ds);
+                        if (wcfTarget != null) Ice.DatasetAdapter.Copy(wcfTarget, ds);
                         
                         // Setup return values for tracing and return.
                         if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) this.AddTraceReturnValue("ds", "Erp.Tablesets.CalculatedFieldTableset", "out", ds.Copy());                    
